@@ -1,5 +1,3 @@
-using PELDEBEX.ServerCluster.Depot;
-
 namespace PELDEBEX.ServerCluster.Depot;
 /// <summary>
 /// Members have implicit values from zero in declaration order, so reordering changes their

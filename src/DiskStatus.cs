@@ -1,5 +1,3 @@
-using PELDEBEX.ServerCluster.Depot;
-
 namespace PELDEBEX.ServerCluster.Depot;
 /// <summary>
 /// Values are implicit from zero; Warning is zero and therefore the default.

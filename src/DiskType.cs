@@ -1,5 +1,3 @@
-using PELDEBEX.ServerCluster.Depot;
-
 namespace PELDEBEX.ServerCluster.Depot;
 /// <summary>
 /// PrimaryDisk is zero, so an unset DiskType field reads as primary.
